@@ -686,15 +686,15 @@ public int ChangeYear;
 			isStory = false;
 
 			// Rerolls until the index is allowed. The draw excludes the previous card, one-shot
-			// story cards, the ending cards, card 10 while Money is above 50, and card 62 once
-			// Chernobyl has happened. Card 2 is allowed only after marriage, and cards 34, 67, 68,
-			// 96 and 97 only before it. This loop only ends if at least one index passes, so keep
+			// story cards, the ending cards, card 10 while Money is above 50, and card 62 until
+			// Chernobyl has happened. Card 2 is allowed only before marriage, and cards 34, 67, 68,
+			// 96 and 97 only after it. This loop only ends if at least one index passes, so keep
 			// allowed cards in the list.
 			while (r == LastRandom
 				|| (r == 10 && this.MoneyAmount > 50)
-				|| (r == 62 && this.is4ayyes)
-				|| (r == 2 && !this.HasWife)
-				|| ((r == 67 || r == 68 || r == 96 || r == 97 || r == 34) && this.HasWife)
+				|| (r == 62 && !this.is4ayyes)
+				|| (r == 2 && this.HasWife)
+				|| ((r == 67 || r == 68 || r == 96 || r == 97 || r == 34) && !this.HasWife)
 				|| (r == 63 && !this.WasFightWithGen)
 				|| (r == 98)
 				|| (r == 18)
@@ -794,9 +794,9 @@ public int ChangeYear;
 
 			while (r == LastRandom
 			    || (r == 10 && this.MoneyAmount > 50)
-				|| (r == 62 && this.is4ayyes)
-				|| (r == 2 && !this.HasWife)
-				|| ((r == 67 || r == 68 || r == 96 || r == 97 || r == 34) && this.HasWife)
+				|| (r == 62 && !this.is4ayyes)
+				|| (r == 2 && this.HasWife)
+				|| ((r == 67 || r == 68 || r == 96 || r == 97 || r == 34) && !this.HasWife)
 				|| (r == 63 && !this.WasFightWithGen)
 				|| (r == 98)
 				|| (r == 18)

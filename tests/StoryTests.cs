@@ -46,4 +46,35 @@ public class StoryTests
             Assert.Equal(3, Engine.scene);
         }
     }
+
+    [Fact]
+    public void TheColonelsWifeComesBeforeMarriageHerCardsAfterItAndTheSecondExplosionAfterChernobyl()
+    {
+        int[] wifesCards = { 34, 67, 68, 96, 97 };
+        bool secondExplosion = false;
+        using (Session session = Playing())
+        {
+            for (int draw = 0; draw < 400; draw++)
+            {
+                Game.WorldAmount = Game.MoneyAmount = Game.PeopleAmount = Game.ArmyAmount = 75;
+                Game.ChangeYear = 0;
+                if (Game.r == 2 && !Game.HasWife)
+                {
+                    Do("click Left");
+                    Assert.Equal("If we have no darling barriers to happiness now! Marry me!", Text("CardDesc"));
+                    Do("click Left");
+                    Assert.Contains("Achievement YOUR_ACHIEVEMENT_ID_WEDDING 100%", session.Log);
+                    Assert.True(Game.HasWife);
+                    Game.is4ayyes = true;
+                    continue;
+                }
+                Do(Game.r == 62 ? "click Left" : "click Right");
+                Assert.False(Game.HasWife ? Game.r == 2 : System.Array.IndexOf(wifesCards, Game.r) >= 0, "card " + Game.r);
+                Assert.False(Game.r == 62 && !Game.is4ayyes, "card 62 before Chernobyl");
+                secondExplosion |= Game.r == 62;
+            }
+            Assert.True(Game.HasWife);
+        }
+        Assert.True(secondExplosion);
+    }
 }
