@@ -50,11 +50,9 @@ namespace UnityEngine
 
     public class Camera : Behaviour
     {
-        public float orthographicSize { get; set; } = 5f;
-        public float aspect { get; set; } = 9f / 16f;
-
-        float height => 2f * orthographicSize;
-        float width => height * aspect;
+        // A view 10 units high, 9:16 as a phone held upright.
+        const float height = 10f;
+        const float width = height * 9f / 16f;
 
         // Viewport (0, 0) is the lower left corner of the view and (1, 1) the upper right; z is the
         // distance from the camera.
@@ -70,6 +68,6 @@ namespace UnityEngine
 
     public class Collider2D : Behaviour
     {
-        public float radius { get; set; } = 0.5f;
+        public float radius => 0.5f;
     }
 }
