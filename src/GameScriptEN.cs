@@ -211,8 +211,7 @@ public Sprite c_1986Y;
 	public int BonusMoney;
 
 	/// <summary>
-	/// Years left for each bonus slot. Update counts them down to 0, and at 0 it clears a slot
-	/// whose stat is Money, People or Army.
+	/// Years left for each bonus slot. Update counts them down to 0, and at 0 it clears the slot.
 	/// </summary>
 	public int FirstBonusValidate;
 	public int SecondBonusValidate;
@@ -954,7 +953,7 @@ public int ChangeYear;
 			if (ThirdBonusValidate != 0) {
 				ThirdBonusValidate = ThirdBonusValidate - 1;
 			}
-			// Only Money, People and Army slots are cleared here. Each clear sets its bonus to 0,
+			// A slot is cleared when its counter reaches 0. Each clear sets its bonus to 0,
 			// even if another slot of the same stat is still running.
 			if (FirstBonusValidate == 0 && FirstBonusStat == "Money") {
 				FirstBonusStat = "None";
@@ -967,6 +966,10 @@ public int ChangeYear;
 			} else if (FirstBonusValidate == 0 && FirstBonusStat == "Army") {
 				FirstBonusStat = "None";
 				BonusArmy = 0;
+				FirstBonus.sprite = null;
+			} else if (FirstBonusValidate == 0 && FirstBonusStat == "World") {
+				FirstBonusStat = "None";
+				BonusWorld = 0;
 				FirstBonus.sprite = null;
 			}
 
@@ -982,6 +985,10 @@ public int ChangeYear;
 				SecondBonusStat = "None";
 				BonusArmy = 0;
 				SecondBonus.sprite = null;
+			} else if (SecondBonusValidate == 0 && SecondBonusStat == "World") {
+				SecondBonusStat = "None";
+				BonusWorld = 0;
+				SecondBonus.sprite = null;
 			}
 
 			if (ThirdBonusValidate == 0 && ThirdBonusStat == "Money") {
@@ -995,6 +1002,10 @@ public int ChangeYear;
 			} else if (ThirdBonusValidate == 0 && ThirdBonusStat == "Army") {
 				ThirdBonusStat = "None";
 				BonusArmy = 0;
+				ThirdBonus.sprite = null;
+			} else if (ThirdBonusValidate == 0 && ThirdBonusStat == "World") {
+				ThirdBonusStat = "None";
+				BonusWorld = 0;
 				ThirdBonus.sprite = null;
 			}
 		}
@@ -1333,8 +1344,7 @@ public int ChangeYear;
 			}
 		}
 
-		// Card 20 (crisis) sets a World bonus of -10. World slots are not cleared by Update's
-		// expiry checks.
+		// Card 20 (crisis) sets a World bonus of -10 for 5 years.
 		if (r == 20) {
 			if (FirstBonus.sprite == null) {
 				FirstBonus.sprite = WorldSprite;

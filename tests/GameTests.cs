@@ -66,6 +66,27 @@ public class GameTests
     }
 
     [Fact]
+    public void TheCrisisWorldBonusSlotEndsAfterFiveYearsLikeTheOthers()
+    {
+        using (Playing())
+        {
+            Game.r = 20;
+            Do("click Left");
+            Assert.Equal("WorldSprite", Find<Image>("FirstBonus").sprite.name);
+            for (int year = 1947; year <= 1951; year++)
+            {
+                Assert.Equal(-10, Game.BonusWorld);
+                Game.ChangeYear = 3;
+                Engine.Frame();
+            }
+            Assert.Equal(1951, Game.Year);
+            Assert.Null(Find<Image>("FirstBonus").sprite);
+            Assert.Equal(0, Game.BonusWorld);
+            Assert.Equal("None", Game.FirstBonusStat);
+        }
+    }
+
+    [Fact]
     public void ABarOutOfRangeGivesADeathCardOfItsGroupAndTheNextPressEndsTheGame()
     {
         using (Session session = Playing())
