@@ -34,8 +34,8 @@ public class Menu : MonoBehaviour
     void Start()
     {
         StartCoroutine(StopFader());
-        PlayerPrefs.SetFloat("sound", 0.25f);
-        PlayerPrefs.SetFloat("music", 0.25f);
+        PlayerPrefs.SetFloat("sound", PlayerPrefs.GetFloat("sound", 0.25f));
+        PlayerPrefs.SetFloat("music", PlayerPrefs.GetFloat("music", 0.25f));
 
         ContinueBttn.interactable = false;
 
@@ -64,6 +64,11 @@ public class Menu : MonoBehaviour
     void PurchaseManager_OnPurchaseNonConsumable(PurchaseEventArgs args)
     {
         BuyAd.interactable = false;
+    }
+
+    void OnDestroy()
+    {
+        PurchaseManager.OnPurchaseNonConsumable -= PurchaseManager_OnPurchaseNonConsumable;
     }
 
 

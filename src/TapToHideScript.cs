@@ -24,13 +24,10 @@ public class TapToHideScript : MonoBehaviour
 
     IEnumerator OnCClick()
     {
-        // The fader is turned on first so it covers the hide or the scene change.
+        // The fader is turned on first so it covers the scene change, or the hide at the end:
+        // hiding the object stops this coroutine, so it hides only once the fader is off.
         Fader.SetActive(true);
-        if (!isLoadScene)
-        {
-            gameObject.SetActive(false);
-        }
-        else
+        if (isLoadScene)
         {
             // "russian" loads scene 1. Anything else, including no stored language, loads scene 3.
             if(PlayerPrefs.GetString("lang") == "russian")
@@ -45,5 +42,9 @@ public class TapToHideScript : MonoBehaviour
 
         yield return new WaitForSeconds(1f);
         Fader.SetActive(false);
+        if (!isLoadScene)
+        {
+            gameObject.SetActive(false);
+        }
     }
 }

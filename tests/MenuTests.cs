@@ -52,9 +52,11 @@ public class MenuTests
         using (new Session(2, "english"))
         {
             Find<TapToHideScript>("Tap").isLoadScene = false;
+            Engine.Run(0.4f);
             Do("click Tap");
             Assert.Equal(2, Engine.scene);
             Assert.Null(GameObject.Find("Tap"));
+            Assert.Null(GameObject.Find("Fader"));
         }
     }
 

@@ -147,10 +147,11 @@ namespace UnityEngine
             resumeAt = Time.time + (wait == null ? 0f : wait.seconds);
         }
 
-        // Once a frame: a later frame whose time has reached the wait resumes the routine.
+        // Once a frame: a later frame whose time has reached the wait resumes the routine. As in
+        // Unity, the routine stops once its object is destroyed or deactivated.
         internal void Update()
         {
-            if (!owner)
+            if (!owner || !owner.gameObject.activeInHierarchy)
             {
                 finished = true;
             }

@@ -25,7 +25,7 @@ namespace UnityEngine
         }
 
         public static string GetString(string key) => Get(key, "");
-        public static float GetFloat(string key) => Get(key, 0f);
+        public static float GetFloat(string key, float defaultValue = 0f) => Get(key, defaultValue);
         public static int GetInt(string key) => Get(key, 0);
 
         public static void SetString(string key, string value) => Set(key, value);
