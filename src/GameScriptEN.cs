@@ -1041,11 +1041,11 @@ public int ChangeYear;
 		}
 		if (World.fillAmount != WorldAmount / 150) {
 			if (World.fillAmount > WorldAmount / 150) {
-				while (String.Format("{0:00}", World.fillAmount.ToString("0.00")) != (WorldAmount / 150).ToString("0.00")){
+				while (World.fillAmount.ToString("0.00") != (WorldAmount / 150).ToString("0.00")){
 					yield return new WaitForSeconds(.05f);
 					World.fillAmount -= 0.01f;				}
 			} else {
-				while (String.Format("{0:00}", World.fillAmount.ToString("0.00")) != (WorldAmount / 150).ToString("0.00")){
+				while (World.fillAmount.ToString("0.00") != (WorldAmount / 150).ToString("0.00")){
 					yield return new WaitForSeconds(.05f);
 					World.fillAmount += 0.01f;				}
 			}
@@ -1061,11 +1061,11 @@ public int ChangeYear;
 		}
 		if (Money.fillAmount != MoneyAmount / 150) {
 			if (Money.fillAmount > MoneyAmount / 150) {
-				while (String.Format("{0:00}", Money.fillAmount.ToString("0.00")) != (MoneyAmount / 150).ToString("0.00")){
+				while (Money.fillAmount.ToString("0.00") != (MoneyAmount / 150).ToString("0.00")){
 					yield return new WaitForSeconds(.05f);
 					Money.fillAmount -= 0.01f;				}
 			} else {
-				while (String.Format("{0:00}", Money.fillAmount.ToString("0.00")) != (MoneyAmount / 150).ToString("0.00")){
+				while (Money.fillAmount.ToString("0.00") != (MoneyAmount / 150).ToString("0.00")){
 					yield return new WaitForSeconds(.05f);
 					Money.fillAmount += 0.01f;				}
 			}
@@ -1081,11 +1081,11 @@ public int ChangeYear;
 		}
 		if (People.fillAmount != PeopleAmount / 150) {
 			if (People.fillAmount > PeopleAmount / 150) {
-				while (String.Format("{0:00}", People.fillAmount.ToString("0.00")) != (PeopleAmount / 150).ToString("0.00")){
+				while (People.fillAmount.ToString("0.00") != (PeopleAmount / 150).ToString("0.00")){
 					yield return new WaitForSeconds(.05f);
 					People.fillAmount -= 0.01f;				}
 			} else {
-				while (String.Format("{0:00}", People.fillAmount.ToString("0.00")) != (PeopleAmount / 150).ToString("0.00")){
+				while (People.fillAmount.ToString("0.00") != (PeopleAmount / 150).ToString("0.00")){
 					yield return new WaitForSeconds(.05f);
 					People.fillAmount += 0.01f;				}
 			}
@@ -1101,11 +1101,11 @@ public int ChangeYear;
 		}
 		if (Army.fillAmount != ArmyAmount / 150) {
 			if (Army.fillAmount > ArmyAmount / 150) {
-				while (String.Format("{0:00}", Army.fillAmount.ToString("0.00")) != (ArmyAmount / 150).ToString("0.00")){
+				while (Army.fillAmount.ToString("0.00") != (ArmyAmount / 150).ToString("0.00")){
 					yield return new WaitForSeconds(.05f);
 					Army.fillAmount -= 0.01f;				}
 			} else {
-				while (String.Format("{0:00}", Army.fillAmount.ToString("0.00")) != (ArmyAmount / 150).ToString("0.00")){
+				while (Army.fillAmount.ToString("0.00") != (ArmyAmount / 150).ToString("0.00")){
 					yield return new WaitForSeconds(.05f);
 					Army.fillAmount += 0.01f;				}
 			}
