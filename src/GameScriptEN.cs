@@ -544,22 +544,22 @@ public int ChangeYear;
 		// Army and People share the first group of death cards. The check is inclusive, so exactly
 		// 0 or exactly 150 already ends the game.
 		if (ArmyAmount>= 150 || ArmyAmount <= 0 ||  PeopleAmount >= 150 || PeopleAmount <= 0 ) {
-			// The upper bound is exclusive, so r is 1 to 6. Choice 6 shows the revolution card
+			// The upper bound is exclusive, so roll is 1 to 6. Choice 6 shows the revolution card
 			// only when People is out of range; otherwise it shows cd2.
-			int r = UnityEngine.Random.Range(1,7);
+			int roll = UnityEngine.Random.Range(1,7);
 			CardsEN card = cd1;
 
-			if (r == 1) {
+			if (roll == 1) {
 				card = cd1;
-			} else if (r == 2) {
+			} else if (roll == 2) {
 				card = cd2;
-			} else if (r == 3) {
+			} else if (roll == 3) {
 				card = cd3;
-			} else if (r == 4) {
+			} else if (roll == 4) {
 				card = cd4;
-			} else if (r == 5) {
+			} else if (roll == 5) {
 				card = cd5;
-			} else if (r == 6) {
+			} else if (roll == 6) {
 				if (PeopleAmount>= 150 || PeopleAmount <= 0 ) {
 					card = cd9;
 				}else{
@@ -582,13 +582,13 @@ public int ChangeYear;
 			Right.interactable= true;
 		} else if (WorldAmount >= 150 || WorldAmount <= 0 ) {
 			// Gives 1 to 3, one of three world death cards.
-			int r = UnityEngine.Random.Range (1, 4);
+			int roll = UnityEngine.Random.Range (1, 4);
 			CardsEN card = cd1;
-			if (r == 1) {
+			if (roll == 1) {
 				card = cd6;
-			} else if (r == 2) {
+			} else if (roll == 2) {
 				card = cd7;
-			} else if (r == 3) {
+			} else if (roll == 3) {
 				card = cd8;
 			}
 			yield return new WaitForSeconds (1.5f);
@@ -605,11 +605,11 @@ public int ChangeYear;
 			Right.interactable = true;
 		} else if (MoneyAmount >= 150) {
 			// Gives 1 or 2.
-			int r = UnityEngine.Random.Range (1, 3);
+			int roll = UnityEngine.Random.Range (1, 3);
 			CardsEN card = cd1;
-			if (r == 1) {
+			if (roll == 1) {
 				card = cd10;
-			} else if (r == 2) {
+			} else if (roll == 2) {
 				card = cd11;
 			}
 			yield return new WaitForSeconds (1.5f);
@@ -646,8 +646,8 @@ public int ChangeYear;
 			if (LastRandom == 71 && TrueAnswer) {
 				r = 71;
 			} else if (LastRandom == 63 && TrueAnswer && WasFightWithGen == false) {
-				int xa = UnityEngine.Random.Range(1,10);
-				if (xa>5){
+				int roll = UnityEngine.Random.Range(1,10);
+				if (roll>5){
 					genstatus = GeneralFightStatus.Won;
 				}else{
 					genstatus = GeneralFightStatus.Lose;
@@ -655,9 +655,9 @@ public int ChangeYear;
 				r = 63;
 				WasFightWithGen = true;
 		} else if (LastRandom == 62 && TrueAnswer == false) {
-			int xa = UnityEngine.Random.Range(1,10);
+			int roll = UnityEngine.Random.Range(1,10);
 
-			if (xa>5){
+			if (roll>5){
 				chaesStatus = SecondBoom4oes.Boom;
 			}else{
 				chaesStatus = SecondBoom4oes.Norm;
@@ -1152,9 +1152,9 @@ public int ChangeYear;
 			// A new interstitial is created on each game-over press, and it is shown from
 			// HandleAdLoaded once loaded.
 			OverInter = new GoogleMobileAds.Api.InterstitialAd(OverAd);
-			AdRequest requestyear = new GoogleMobileAds.Api.AdRequest.Builder().Build();
+			AdRequest requestover = new GoogleMobileAds.Api.AdRequest.Builder().Build();
 
-			OverInter.LoadAd(requestyear);
+			OverInter.LoadAd(requestover);
 			OverInter.OnAdLoaded += HandleAdLoaded;
 			
 			
