@@ -270,7 +270,7 @@ public int ChangeYear;
 
 		// Index 0 is the first card shown. While the tutorial has not been closed, its right
 		// answer opens the tutorial panel instead of applying values.
-		CardsEN debug = new CardsEN ("SILENCE", "In collective farm learned about our secret plans against America! To force them to be silent?", c_STANDARTCARD1, 0, -10, -15, 0, -20, -5, -20, -5, "Yes", "No");
+		CardsEN firstCard = new CardsEN ("SILENCE", "In collective farm learned about our secret plans against America! To force them to be silent?", c_STANDARTCARD1, 0, -10, -15, 0, -20, -5, -20, -5, "Yes", "No");
 		CardsEN card1 = new CardsEN ("SILENCE", "Workers of the northern mine refuse to work! They learned about our plans for use of coal in \"Cold War\"! What to do?", c_STANDARTCARD1, 0, 0, -5, -5, -5, 0, -20, 0, "Kill", "Over persuade");
 		CardsEN card2 = new CardsEN ("SILENCE", "The colonel learned that you are not indifferent to his wife! What to do?", c_STANDARTCARD1, 0, 0, 0, -15, 0, 0, 0, -20, "Kill", "Leave");
 		CardsEN card3 = new CardsEN ("WAR? AGAIN?", "Students refuse to go on military department! What to do?", c_STANDARTCARD2, 0, 0, -15, 15, 0, 0, 5, -10, "Force", "Leave");
@@ -341,10 +341,10 @@ public int ChangeYear;
 		CardsEN card76 = new CardsEN ("WIFE", "Honey, I need a new car!", c_WIFE, 0, -10, 10, 0, 0, 0, -10, 0, "Ok", "No");
 
 
-		CardsEN op = new CardsEN ("UNKNOWN", "Give on livelihood...", c_STANDARTCARD34, 0, -30, 0, 0, 0, 0, 0, 0, "Hold", "Go Away!");
+		CardsEN beggar = new CardsEN ("UNKNOWN", "Give on livelihood...", c_STANDARTCARD34, 0, -30, 0, 0, 0, 0, 0, 0, "Hold", "Go Away!");
 
-		CardsEN auf = new CardsEN ("UNKNOWN", "My neighbor wants to go on strike!", c_STANDARTCARD34, -10, 0, -10, -5, 0, 0, 0, 0, "To kill it", "Leave");
-		CardsEN aob = new CardsEN ("UNKNOWN", "You want to play in a bone?", c_STANDARTCARD34, 0, -20, 0, 0, 0, 0, 0, 0, "Give", "Go Away!");
+		CardsEN informer = new CardsEN ("UNKNOWN", "My neighbor wants to go on strike!", c_STANDARTCARD34, -10, 0, -10, -5, 0, 0, 0, 0, "To kill it", "Leave");
+		CardsEN dice = new CardsEN ("UNKNOWN", "You want to play in a bone?", c_STANDARTCARD34, 0, -20, 0, 0, 0, 0, 0, 0, "Give", "Go Away!");
 		CardsEN engkrim = new CardsEN ("INFORMATION SCIENTIST", "We invented the computer which will allow to steal data from Europe!", c_XAKER, -30, 20, 0, 10, 0, 0, 0, 20, "Steal", "No");
 		CardsEN amerkrim = new CardsEN ("INFORMATION SCIENTIST", "We invented the computer which will allow to steal data from America!", c_XAKER, -30, 20, 0, 10, 0, 0, 0, 20, "Steal", "No");
 		CardsEN kill = new CardsEN ("INFORMATION SCIENTIST", "We invented the computer which will allow to print weapon in finished form!", c_XAKER, -30, 20, 0, 10, 0, 0, 0, 20, "Yes", "No");
@@ -353,13 +353,13 @@ public int ChangeYear;
 
 		CardsEN newrus1 = new CardsEN ("NEW RUSSIAN", "You put my buddy! Let out him or to you curtains!", c_NOVIIRUSKI, 0, 0, 0, -5, 0, 20, 0, 0, "Release", "Fuck off!");
 		CardsEN newrus2 = new CardsEN ("NEW RUSSIAN", "At us is information on future strikes! We will tell you it if you pay us.", c_NOVIIRUSKI, 0, -50, 10, -5, 0, 0, 0, -5, "Well", "Fuck you!");
-		CardsEN card_1  = new CardsEN ("ADVISER", "The sir, I would like to receive week of vacation! It is possible?", c_SOVETNIK, 0, -10, -10, -10, 0, 0, 0, 0, "Yes", "No");
-		CardsEN card_2 = new CardsEN ("ADVISER", "I am threatened! Demand money in exchange for my life", c_SOVETNIK, 0, -30, 10, 0, 0, 0, -20, 0, "Pay", "No");
+		CardsEN adviser1  = new CardsEN ("ADVISER", "The sir, I would like to receive week of vacation! It is possible?", c_SOVETNIK, 0, -10, -10, -10, 0, 0, 0, 0, "Yes", "No");
+		CardsEN adviser2 = new CardsEN ("ADVISER", "I am threatened! Demand money in exchange for my life", c_SOVETNIK, 0, -30, 10, 0, 0, 0, -20, 0, "Pay", "No");
 		CardsEN lenin = new CardsEN ("LENIN", "YOU! YES YOU!", c_LENIN, 0, 0, 0, 0, 0, 0, 0, 0, "...", "...");
 		CardsEN lenin1 = new CardsEN ("LENIN", "You do everything not correctly!", c_LENIN, 0, 0, 0, 0, 0, 0, 0, 0, "...", "...");
 		CardsEN lenin2 = new CardsEN ("LENIN", "And you never learn how to!", c_LENIN, 0, 0, 0, 0, 0, 0, 0, 0, "...", "...");
 		CardsEN lenin3 = new CardsEN ("LENIN", "That you did!?", c_LENIN, 0, 0, 0, 0, 0, 0, 0, 0, "...", "...");
-		CardsEN op2 = new CardsEN ("UNKNOWN", "Give on livelihood...", c_STANDARTCARD34, 0, -5, 30, 30, 0, 0, 0, 0, "Hold", "Fuck you!");
+		CardsEN beggar2 = new CardsEN ("UNKNOWN", "Give on livelihood...", c_STANDARTCARD34, 0, -5, 30, 30, 0, 0, 0, 0, "Hold", "Fuck you!");
 		CardsEN lenin4 = new CardsEN ("LENIN", "Time Out!", c_LENIN, 0, 0, 0, 0, 0, 0, 0, 0, "...", "...");
 		CardsEN lenin5 = new CardsEN ("LENIN", "Your way is over!", c_LENIN, 0, 0, 0, 0, 0, 0, 0, 0, "...", "...");
 		CardsEN lenin6 = new CardsEN ("LENIN", "You will come back when i need you!", c_LENIN, 0, 0, 0, 0, 0, 0, 0, 0, "...", "...");
@@ -410,7 +410,7 @@ public int ChangeYear;
 		// Olympics, 44 Chernobyl, 62 the second-explosion card, 63 the general's challenge, 66 the
 		// proposal, 71 the dice game, 81 to 89 the Lenin cards and 98 the scammer. Inserting or
 		// removing a card shifts every index after it.
-		ListOfCardsEN.Add (debug);
+		ListOfCardsEN.Add (firstCard);
 		ListOfCardsEN.Add (card1);
 		ListOfCardsEN.Add (card2);
 		ListOfCardsEN.Add (card3);
@@ -493,9 +493,9 @@ public int ChangeYear;
 		ListOfCardsEN.Add (card74);
 		ListOfCardsEN.Add (card75);
 		ListOfCardsEN.Add (card76);
-		ListOfCardsEN.Add (op);
-		ListOfCardsEN.Add (auf);
-		ListOfCardsEN.Add (aob);
+		ListOfCardsEN.Add (beggar);
+		ListOfCardsEN.Add (informer);
+		ListOfCardsEN.Add (dice);
 		ListOfCardsEN.Add (engkrim);
 		ListOfCardsEN.Add (amerkrim);
 		ListOfCardsEN.Add (kill);
@@ -503,13 +503,13 @@ public int ChangeYear;
 		ListOfCardsEN.Add (amerkrimStrike);
 		ListOfCardsEN.Add (newrus1);
 		ListOfCardsEN.Add (newrus2);
-		ListOfCardsEN.Add (card_1);
-		ListOfCardsEN.Add (card_2);
+		ListOfCardsEN.Add (adviser1);
+		ListOfCardsEN.Add (adviser2);
 		ListOfCardsEN.Add (lenin);
 		ListOfCardsEN.Add (lenin1);
 		ListOfCardsEN.Add (lenin2);
 		ListOfCardsEN.Add (lenin3);
-		ListOfCardsEN.Add (op2);
+		ListOfCardsEN.Add (beggar2);
 		ListOfCardsEN.Add (lenin4);
 		ListOfCardsEN.Add (lenin5);
 		ListOfCardsEN.Add (lenin6);
