@@ -16,7 +16,7 @@ public class SmoothCamera : MonoBehaviour
             // Only point.z is used, as the depth at which the screen centre is mapped back to
             // world space.
             Vector3 point = GetComponent<Camera>().WorldToViewportPoint(new Vector3(target.position.x, target.position.y + 0.75f, target.position.z));
-            Vector3 delta = new Vector3(target.position.x, target.position.y, target.position.z) - GetComponent<Camera>().ViewportToWorldPoint(new Vector3(0.5f, 0.5f, point.z));
+            Vector3 delta = target.position - GetComponent<Camera>().ViewportToWorldPoint(new Vector3(0.5f, 0.5f, point.z));
             Vector3 destination = transform.position + delta;
             // This runs in FixedUpdate, so damping steps at the physics rate.
             transform.position = Vector3.SmoothDamp(transform.position, destination, ref velocity, dampTime);
