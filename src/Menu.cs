@@ -106,8 +106,7 @@ public class Menu : MonoBehaviour
 
         
         // Музыка
-        GameObject[] GameMus = GameObject.FindGameObjectsWithTag("Music");
-        GameMusic.AddRange(GameMus);
+        GameMusic.AddRange(GameObject.FindGameObjectsWithTag("Music"));
 
         foreach (GameObject go in GameMusic)
         {
@@ -115,8 +114,7 @@ public class Menu : MonoBehaviour
         }
 
         // Звуки
-        GameObject[] GameSou = GameObject.FindGameObjectsWithTag("Sound");
-        GameSound.AddRange(GameSou);
+        GameSound.AddRange(GameObject.FindGameObjectsWithTag("Sound"));
 
         foreach (GameObject go in GameSound)
         {
