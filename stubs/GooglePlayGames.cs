@@ -1,5 +1,5 @@
 // Stand-in for the Play Games plug-in and the Android Play Games API: empty declarations of the types
-// that the vendored interface files under src/GooglePlayGames and src/Com name. No job calls them.
+// that the vendored interface files under src/GooglePlayGames and src/Com name. None is called.
 namespace GooglePlayGames
 {
     public interface TokenClient { }
