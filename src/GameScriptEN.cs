@@ -865,7 +865,7 @@ public int ChangeYear;
 			Social.ReportProgress(achievement_explosion_will_not, 100.0, (bool success) => {
 				// handle success or failure
 			});
-		}else{
+		}else if (!(LastRandom == 71 && r == 71)) {
 			CardDesc.text = card.Desc;
 		}
 			CardImage.sprite = card.Image;

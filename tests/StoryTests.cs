@@ -77,4 +77,23 @@ public class StoryTests
         }
         Assert.True(secondExplosion);
     }
+
+    [Fact]
+    public void LeftOnTheDiceCardShowsItAgainWithTheReplayTextAndReportsPassion()
+    {
+        using (Session session = Playing())
+        {
+            for (int draw = 0; draw < 400 && Text("CardDesc") != "You want to play in a bone?"; draw++)
+            {
+                Game.WorldAmount = Game.MoneyAmount = Game.PeopleAmount = Game.ArmyAmount = 75;
+                Game.ChangeYear = 0;
+                Do("click Right");
+            }
+            Assert.Equal(71, Game.LastRandom);
+            Do("click Left");
+            Assert.Equal("UNKNOWN", Text("CardName"));
+            Assert.Equal("I have more than you. Want to play again?", Text("CardDesc"));
+            Assert.Contains("Achievement YOUR_ACHIEVEMENT_ID_PASSION 100%", session.Log);
+        }
+    }
 }
